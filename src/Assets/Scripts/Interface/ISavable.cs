@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public interface ISavable
+{
+
+    void Load();
+
+    void Save();
+}

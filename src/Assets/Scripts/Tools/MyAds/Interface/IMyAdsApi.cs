@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public enum MyAdsTypes {
+	BANNER,
+	VIDEO,
+	NATIVE,
+	INTERSTITIAL
+}

@@ -1,0 +1,14 @@
+namespace FluentBehaviourTree
+{
+	public enum BehaviourTreeStatus
+	{
+		Success,
+		Failure,
+		Running
+	}
+
+	public interface IBehaviourTreeNode
+	{
+		BehaviourTreeStatus Tick(TimeData time);
+	}
+}

@@ -1,0 +1,7 @@
+namespace FluentBehaviourTree
+{
+	public interface IParentBehaviourTreeNode : IBehaviourTreeNode {
+
+		void AddChild(IBehaviourTreeNode child);
+	}
+}
