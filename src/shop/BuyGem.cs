@@ -1,4 +1,5 @@
 using Libs;
+using Libs.Unity.Attributes;
 using UnityEngine;
 
 [RequireComponent(typeof(UIPlaySound))]

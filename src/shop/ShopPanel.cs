@@ -1,7 +1,6 @@
 using System;
 using Libs.Unity.Attributes;
 using Voxel;
-using Xft;
 using UnityEngine;
 
 public class ShopPanel : YcPanel

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Xft;
 
 [RequireComponent(typeof(UIButton))]
 public class SpecialSell : MonoBehaviour

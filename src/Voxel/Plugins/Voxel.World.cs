@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using UnityEngine;
-using Voxel.Libs.Math;
 using Voxel.World;
 
 

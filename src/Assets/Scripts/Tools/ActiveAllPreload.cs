@@ -1,0 +1,4 @@
+public static class ActiveAllPreload
+{
+	public static bool IsPreload;
+}

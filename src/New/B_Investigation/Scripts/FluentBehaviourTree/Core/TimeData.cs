@@ -1,0 +1,7 @@
+namespace FluentBehaviourTree
+{
+	public struct TimeData
+	{
+		public float deltaTime;
+	}
+}

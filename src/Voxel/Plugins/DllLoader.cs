@@ -1,0 +1,4 @@
+public static class DllLoader
+{
+	public delegate void Generator();
+}
