@@ -8,6 +8,13 @@ public class PanelBack : MonoBehaviour
 
 	public static void Clean(GameObject obj)
 	{
+		GameObject[] panels = Panels.ToArray();
+		Panels.Clear();
+		for (int i = panels.Length - 1; i >= 0; i--)
+		{
+			if (panels[i] != obj)
+				Panels.Push(panels[i]);
+		}
 	}
 	
 	public static void PopPanels()

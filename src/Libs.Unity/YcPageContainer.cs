@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class YcPageContainer : MonoBehaviour
+{
+	public YcPage Current;
+}
