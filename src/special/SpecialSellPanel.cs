@@ -28,6 +28,17 @@ public class SpecialSellPanel : YcBehaviour
 		StartTime = DateTime.Parse (time);
 		
 		Platform.Init ();
+
+		MonoSingleton<CallAndroidHelper>.instance.AddProuct(new CallAndroidHelper.Product
+		{
+			ID = "306",
+			action = () =>
+			{
+				backpack.Gem += Gem;
+				Pref.SetInt("SpecialSellSoldOut", 1);
+			}
+		});
+		Buy.onClick.Add(new EventDelegate(BuySpecial));
 		
 		OnChinesizationSpecialSell ();
 	}
