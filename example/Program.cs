@@ -76,7 +76,7 @@ public static class Program
 		Root = new GameObject("Scene");
 		Root.SetActiveRecursively(false);
 
-		Add<FakeLoading__0>("Loading").Bar = Add<UIProgressBar>("Loading/Bar");
+		Add<FakeLoading>("Loading").Bar = Add<UIProgressBar>("Loading/Bar");
 		Add<Backpack>("Backpack");
 		Add<Sounds>("Sounds").Clips = new AudioClip[] { Clip("system_button"), Clip("system_crystal"), Clip("system_money") };
 		Add<AndroidListener>("AndroidListener");

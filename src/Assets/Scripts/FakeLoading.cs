@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class FakeLoading__0 : MonoBehaviour
+public class FakeLoading : MonoBehaviour
 {
 
     public float Wait = 5;
